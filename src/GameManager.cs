@@ -113,7 +113,7 @@ public class GameManager
 
     /// <summary>
     /// Each satisfied condition calls doWinAction separately, so a level with several win
-    /// conditions can run it more than once in one check, toggling the pause back off.
+    /// conditions can run it more than once in one check.
     /// </summary>
     public void checkWin() {
         if ((level.killsCount>0) && (killsCount>=level.killsCount)) {
@@ -137,8 +137,7 @@ public class GameManager
             Levels.instance.increaseLevel();
         }
         NativeController.trackEvent("win level " + level.id);
-        // Toggles rather than sets, so a second win action in the same state unpauses the game.
-        vp_TimeUtility.Paused = !vp_TimeUtility.Paused;
+        vp_TimeUtility.Paused = true;
         vp_Utility.Activate(winGui, true);
         isCurrentMissionDone = true;
         if (!RateUsUtil.isRatingDone()) {

@@ -69,8 +69,8 @@ public class GameManager
         return level;
     }
 
-    public void startGame(vp_FPPlayerEventHandler vp_FPPlayerEventHandler, GameObject winGuiObject) {
-        playerEventHandler = vp_FPPlayerEventHandler;
+    public void startGame(vp_FPPlayerEventHandler player, GameObject winGuiObject) {
+        playerEventHandler = player;
         winGui = winGuiObject;
         // Must run before kills so the occupation count and HUD handler exist.
         updateRemainingEnemiesCount();
